@@ -35,7 +35,7 @@ namespace UnityEngine
 
 		public string name;
 
-		public List<Component> components = new List<Component>();
+		private List<Component> components = new List<Component>();
 
 		public Transform transform;
 
