@@ -76,7 +76,7 @@ public class Move : MonoBehaviour
 			// and b-series; if beginx1 is neither -x nor x, nothing moves.
 			if (clickCan.round <= 5)
 			{
-				if (Move.beginx1 == (float)(-(float)Move.x))
+				if (Move.beginx1 == -Move.x)
 				{
 					switch (Move.a)
 					{
@@ -110,7 +110,7 @@ public class Move : MonoBehaviour
 				}
 				// Mirror of the block above: the same a and b choices give C1 a b-series path and
 				// C2 an a-series one.
-				if (Move.beginx1 == (float)Move.x)
+				if (Move.beginx1 == Move.x)
 				{
 					switch (Move.a)
 					{
@@ -143,7 +143,7 @@ public class Move : MonoBehaviour
 					}
 				}
 			}
-			else if (Move.beginx1 == (float)(-(float)Move.x) && Move.beginx3 == 0f)
+			else if (Move.beginx1 == -Move.x && Move.beginx3 == 0f)
 			{
 				// c picks the moving pair: 0 moves C1 with the centre object, 1 moves the centre
 				// object with the other side object.
@@ -213,7 +213,7 @@ public class Move : MonoBehaviour
 					}
 				}
 			}
-			else if (Move.beginx1 == (float)(-(float)Move.x) && Move.beginx2 == 0f)
+			else if (Move.beginx1 == -Move.x && Move.beginx2 == 0f)
 			{
 				if (Move.c == 0)
 				{
@@ -280,7 +280,7 @@ public class Move : MonoBehaviour
 					}
 				}
 			}
-			else if (Move.beginx1 == (float)Move.x && Move.beginx2 == 0f)
+			else if (Move.beginx1 == Move.x && Move.beginx2 == 0f)
 			{
 				if (Move.c == 0)
 				{
@@ -347,7 +347,7 @@ public class Move : MonoBehaviour
 					}
 				}
 			}
-			else if (Move.beginx1 == (float)Move.x && Move.beginx3 == 0f)
+			else if (Move.beginx1 == Move.x && Move.beginx3 == 0f)
 			{
 				if (Move.c == 0)
 				{
@@ -414,7 +414,7 @@ public class Move : MonoBehaviour
 					}
 				}
 			}
-			else if (Move.beginx1 == 0f && Move.beginx2 == (float)Move.x)
+			else if (Move.beginx1 == 0f && Move.beginx2 == Move.x)
 			{
 				if (Move.c == 1)
 				{
@@ -481,7 +481,7 @@ public class Move : MonoBehaviour
 					}
 				}
 			}
-			else if (Move.beginx1 == 0f && Move.beginx2 == (float)(-(float)Move.x))
+			else if (Move.beginx1 == 0f && Move.beginx2 == -Move.x)
 			{
 				if (Move.c == 1)
 				{
