@@ -45,7 +45,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("do ChargeIndex 1", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)(Screen.width / 2))
+			GUILayout.Width(Screen.width / 2)
 		}))
 		{
 			PaymentSDK.getInstance.doCharge(1);
@@ -53,7 +53,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("do ChargeIndex 2", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)(Screen.width / 2))
+			GUILayout.Width(Screen.width / 2)
 		}))
 		{
 			PaymentSDK.getInstance.doCharge(2);
@@ -65,7 +65,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("start moregame", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)(Screen.width / 2))
+			GUILayout.Width(Screen.width / 2)
 		}) && PaymentSDK.getInstance.haveMoreGame())
 		{
 			PaymentSDK.getInstance.startMoreGame();
@@ -73,7 +73,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("start share", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)(Screen.width / 2))
+			GUILayout.Width(Screen.width / 2)
 		}))
 		{
 			PaymentSDK.getInstance.startShare("this your title", "this is your content", string.Empty);
@@ -85,7 +85,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("gift ExchangeGift", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)(Screen.width / 2))
+			GUILayout.Width(Screen.width / 2)
 		}) && PaymentSDK.getInstance.haveGift())
 		{
 			PaymentSDK.getInstance.startExchangeGift(3);
@@ -93,7 +93,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("gift GetFreeKey", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)(Screen.width / 2))
+			GUILayout.Width(Screen.width / 2)
 		}) && PaymentSDK.getInstance.haveGift())
 		{
 			PaymentSDK.getInstance.startGetFreeKey(4);
@@ -102,7 +102,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("exit game", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)Screen.width)
+			GUILayout.Width(Screen.width)
 		}))
 		{
 			PaymentSDK.getInstance.exitGame();
@@ -117,7 +117,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("Show 'gamestart' Ad", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)(Screen.width / 2))
+			GUILayout.Width(Screen.width / 2)
 		}))
 		{
 			Adunion4Unity.Instance.showInterstitialAd("gamestart");
@@ -125,7 +125,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("Show 'gamepause' Ad", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)(Screen.width / 2))
+			GUILayout.Width(Screen.width / 2)
 		}))
 		{
 			Adunion4Unity.Instance.showInterstitialAd("gamepause");
@@ -135,7 +135,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("Show game gift", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)(Screen.width / 2))
+			GUILayout.Width(Screen.width / 2)
 		}))
 		{
 			Adunion4Unity.Instance.showInterstitialAd("gamegift");
@@ -143,7 +143,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("Show 'gameexit' Ad", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)(Screen.width / 2))
+			GUILayout.Width(Screen.width / 2)
 		}))
 		{
 			Adunion4Unity.Instance.showInterstitialAd("gameexit");
@@ -157,7 +157,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("Show Banner Ad", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)(Screen.width / 2))
+			GUILayout.Width(Screen.width / 2)
 		}))
 		{
 			Adunion4Unity.Instance.showBannerAd(7);
@@ -165,7 +165,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("Close Banner Ad", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)(Screen.width / 2))
+			GUILayout.Width(Screen.width / 2)
 		}))
 		{
 			Adunion4Unity.Instance.closeBannerAd();
@@ -179,7 +179,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("Link to 'moregame'", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)(Screen.width / 2))
+			GUILayout.Width(Screen.width / 2)
 		}))
 		{
 			Adunion4Unity.Instance.linkTo("moregame");
@@ -187,7 +187,7 @@ public class JoyUnitySdkDemo : MonoBehaviour
 		if (GUILayout.Button("Link to 'gamescore'", new GUILayoutOption[]
 		{
 			GUILayout.Height(80f),
-			GUILayout.Width((float)(Screen.width / 2))
+			GUILayout.Width(Screen.width / 2)
 		}))
 		{
 			Adunion4Unity.Instance.linkTo("gamescore");
