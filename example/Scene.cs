@@ -34,8 +34,8 @@ public class Scene
 		{
 			this.Point[i] = Place("Point" + i, (i % 3 - 1) * Move.x, (1 - i / 3) * 300).gameObject;
 		}
-		this.C1 = Place("C1", -882, 0);
-		this.C2 = Place("C2", 882, 0);
+		this.C1 = Place("C1", -Move.x, 0);
+		this.C2 = Place("C2", Move.x, 0);
 		this.C3 = Place("C3", 1000, -1000);
 		this.C3.gameObject.SetActive(false);
 		this.Can1 = Place("Can1", 0, 0);

@@ -34,8 +34,8 @@ public class againbutton : MonoBehaviour {
 
 		// Lerp with a factor of 1 returns the target exactly, so these are plain jumps back to the
 		// start positions.
-		C1.localPosition=Vector3.Lerp(C1.localPosition,new Vector3(-882,0,0),1);
-		C2.localPosition=Vector3.Lerp(C2.localPosition,new Vector3(882,0,0),1);
+		C1.localPosition=Vector3.Lerp(C1.localPosition,new Vector3(-Move.x,0,0),1);
+		C2.localPosition=Vector3.Lerp(C2.localPosition,new Vector3(Move.x,0,0),1);
 		C3.localPosition=Vector3.Lerp(C3.localPosition,new Vector3(1000,-1000,0),1);
 	}
 }
