@@ -45,13 +45,13 @@ public class PaymentSDK
 			this.mJavaClass = new AndroidJavaClass("com.aldenia.PaymentSdkV2.PaymentJoy");
 			// Each call fetches the current activity afresh and disposes both Java references when
 			// done.
-			using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+			using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 			{
-				using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
+				using (AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
 				{
 					this.mJavaClass.CallStatic("onCreate", new object[]
 					{
-						androidJavaObject
+						activity
 					});
 				}
 			}
@@ -76,13 +76,13 @@ public class PaymentSDK
 
 	public void exitGame()
 	{
-		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 		{
-			using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
+			using (AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
 			{
 				this.mJavaClass.CallStatic("exitGame", new object[]
 				{
-					androidJavaObject
+					activity
 				});
 			}
 		}
@@ -100,13 +100,13 @@ public class PaymentSDK
 
 	public void pause()
 	{
-		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 		{
-			using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
+			using (AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
 			{
 				this.mJavaClass.CallStatic("pause", new object[]
 				{
-					androidJavaObject
+					activity
 				});
 			}
 		}
@@ -114,13 +114,13 @@ public class PaymentSDK
 
 	public void startMoreGame()
 	{
-		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 		{
-			using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
+			using (AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
 			{
 				this.mJavaClass.CallStatic("startMoreGame", new object[]
 				{
-					androidJavaObject
+					activity
 				});
 			}
 		}
@@ -142,14 +142,14 @@ public class PaymentSDK
 
 	public void startShare(string title, string content, string imgPath)
 	{
-		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 		{
-			using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
+			using (AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
 			{
 				// The Java method takes five arguments; the fifth is always null from here.
 				this.mJavaClass.CallStatic("startShare", new object[]
 				{
-					androidJavaObject,
+					activity,
 					title,
 					content,
 					imgPath,
@@ -161,13 +161,13 @@ public class PaymentSDK
 
 	public void startExchangeGift(int chargeIndex)
 	{
-		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 		{
-			using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
+			using (AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
 			{
 				this.mJavaClass.CallStatic("startExchangeGift", new object[]
 				{
-					androidJavaObject,
+					activity,
 					chargeIndex
 				});
 			}
@@ -176,13 +176,13 @@ public class PaymentSDK
 
 	public void startGetFreeKey(int chargeIndex)
 	{
-		using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
+		using (AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
 		{
-			using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
+			using (AndroidJavaObject activity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity"))
 			{
 				this.mJavaClass.CallStatic("startGetFreeKey", new object[]
 				{
-					androidJavaObject,
+					activity,
 					chargeIndex
 				});
 			}
