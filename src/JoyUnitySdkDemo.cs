@@ -203,18 +203,18 @@ public class JoyUnitySdkDemo : MonoBehaviour
 	public void handleResult(string result)
 	{
 		Debug.Log(result);
-		string[] array = result.Split(new char[]
+		string[] fields = result.Split(new char[]
 		{
 			','
 		});
 		this.resultStr = string.Concat(new string[]
 		{
 			"  resultCode:",
-			array[0],
+			fields[0],
 			"  charge_index:",
-			array[1],
+			fields[1],
 			"  result:",
-			array[2]
+			fields[2]
 		});
 	}
 }
